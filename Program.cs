@@ -21,7 +21,7 @@ public static class Program
             obstacle.AddComponent<Move>();
             obstacle.AddComponent<CollisionHit>();
         }
-        SceneManager.scenes.Add(() => Level(obstacles));
+        SceneManager.scenes = new() { () => Level(obstacles) };
         // Empties the scene, so the obstacles stay out of it as prefabs.
         SceneManager.LoadScene(0);
         for (string line; (line = input.ReadLine()) != null;)

@@ -150,7 +150,6 @@ namespace UnityEngine.SceneManagement
     public static class SceneManager
     {
         public static List<GameObject> objects = new();
-        // The host fills it.
         public static List<Action> scenes = new();
         private static HashSet<MonoBehaviour> started = new();
         private static HashSet<(GameObject, GameObject)> touching = new();
