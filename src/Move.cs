@@ -1,5 +1,4 @@
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 public class Move : MonoBehaviour
 {
@@ -11,17 +10,4 @@ public class Move : MonoBehaviour
         transform.Translate(Vector3.forward * speed * Time.deltaTime);
     }
     //kills player door truck etc
-}
-/// <summary>
-/// Reloads the scene at build index 0 whenever a Player-tagged object hits this one.
-/// </summary>
-public class CollisionHit : MonoBehaviour
-{
-    private void OnCollisionEnter(Collision collision)
-    {
-        if(collision.gameObject.tag == "Player")
-        {
-            SceneManager.LoadScene(0);
-        }
-    }
 }

@@ -29,11 +29,12 @@ public class Movement : MonoBehaviour
     {
         if (Input.GetKey(KeyCode.Space))
         {
-            // Jump force applies only while isGrounded is true, which stays set until an
-            // Air-tagged contact clears it.
+            // Jump force applies only while isGrounded is true, which the jump or an
+            // Air-tagged contact clears.
             if (isGrounded)
             {
                 rb.AddForce(0, jumpHeight, 0 * Time.deltaTime);
+                isGrounded = false;
             }
         }
 

@@ -16,9 +16,8 @@ public class Spawner : MonoBehaviour
 
     private void SpawnObstical()
     {
-        // The upper bound is exclusive, so only prefeb[0] or prefeb[1] is picked; the array needs
-        // at least two entries.
-        int rand = Random.Range(0, 2);
+        // The upper bound is exclusive, so any entry of prefeb may be picked.
+        int rand = Random.Range(0, prefeb.Length);
         // x fixed at 0 and height at 2.15, with z taken from this spawner.
         Instantiate(prefeb[rand], new Vector3(0, 2.15f, transform.position.z), Quaternion.identity);
     }
