@@ -72,7 +72,7 @@ public class Movement : MonoBehaviour
                 {
                     wallScore++;
                     // Shown as a whole number; wallScore only rises, one per Hole contact.
-                    wallScoreText.text = (wallScore).ToString("0");
+                    wallScoreText.text = wallScore.ToString("0");
                 }
             }
         }

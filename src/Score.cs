@@ -10,6 +10,6 @@ public class Score : MonoBehaviour
     public void Update()
     {
         // World z rounded to a whole number, so 42.6 shows 43.
-        scoreText.text = (dino.position.z).ToString("0");
+        scoreText.text = dino.position.z.ToString("0");
     }
 }
